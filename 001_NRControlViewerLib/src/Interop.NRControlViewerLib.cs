@@ -96,6 +96,241 @@ namespace NRControlViewerLib
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void DeleteAll();
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern bool Connected
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern bool Stretch
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int RemoteScreenWidth
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern int RemoteScreenHeight
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern bool Operable
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern NRControlViewerLib.IFileQueue FileQueue
+        {
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(14)]
+        public virtual extern bool InListeningMode
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(15)]
+        [global::System.Runtime.InteropServices.ComAliasNameAttribute("NRControlViewerLib.enumSTYLE")]
+        public virtual extern NRControlViewerLib.enumSTYLE Style
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(16)]
+        public virtual extern bool SupportDropFiles
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(18)]
+        public virtual extern string LoginUserName
+        {
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(19)]
+        public virtual extern string LoginPassword
+        {
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(20)]
+        public virtual extern string License
+        {
+            [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(21)]
+        public virtual extern bool RefreshRegionNotify
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(23)]
+        public virtual extern int Frames
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(24)]
+        public virtual extern int ReceivedBytes
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(28)]
+        public virtual extern bool InRecordingMode
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(29)]
+        public virtual extern bool Tracked
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(30)]
+        public virtual extern bool NeverShowScrollBar
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        /// <summary>
+        /// The events of _IRViewerEvents_Event. The runtime routes their add and remove through
+        /// _IRViewerEvents_EventProvider, which the ComEventInterface attribute on that interface names.
+        /// </summary>
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnReceiveRawDataEventHandler OnReceiveRawData;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnPassthroughRouteFailedEventHandler OnPassthroughRouteFailed;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnConnectViaServerFailedEventHandler OnConnectViaServerFailed;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnQueryHostFailedEventHandler OnQueryHostFailed;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnTransferFileFailedEventHandler OnTransferFileFailed;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnTransferFileEventHandler OnTransferFile;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnRefreshRegionEventHandler OnRefreshRegion;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnBreakEventHandler OnBreak;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnReceiveDataEventHandler OnReceiveData;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnResolutionChangeEventHandler OnResolutionChange;
+        
+        public virtual extern event NRControlViewerLib._IRViewerEvents_OnConnectedEventHandler OnConnected;
+    }
+    
+    /// <summary>
+    /// Coclass interface: it carries IRViewer's IID, and CoClass lets new RViewer() create an
+    /// RViewerClass. Its events come from _IRViewerEvents_Event.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("32572094-4459-438D-B7FF-4D5CD8C27089")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(NRControlViewerLib.RViewerClass))]
+    public interface RViewer : NRControlViewerLib.IRViewer, NRControlViewerLib._IRViewerEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// Managed face of the _IRViewerEvents source interface. ComEventInterface tells the runtime to
+    /// route each add and remove to _IRViewerEvents_EventProvider, which advises a sink helper on
+    /// the component's connection point. TypeLibType 16 is FHidden.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(NRControlViewerLib._IRViewerEvents), typeof(NRControlViewerLib._IRViewerEvents_EventProvider))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _IRViewerEvents_Event
+    {
+        event NRControlViewerLib._IRViewerEvents_OnReceiveRawDataEventHandler OnReceiveRawData;
+        
+        event NRControlViewerLib._IRViewerEvents_OnPassthroughRouteFailedEventHandler OnPassthroughRouteFailed;
+        
+        event NRControlViewerLib._IRViewerEvents_OnConnectViaServerFailedEventHandler OnConnectViaServerFailed;
+        
+        event NRControlViewerLib._IRViewerEvents_OnQueryHostFailedEventHandler OnQueryHostFailed;
+        
+        event NRControlViewerLib._IRViewerEvents_OnTransferFileFailedEventHandler OnTransferFileFailed;
+        
+        event NRControlViewerLib._IRViewerEvents_OnTransferFileEventHandler OnTransferFile;
+        
+        event NRControlViewerLib._IRViewerEvents_OnRefreshRegionEventHandler OnRefreshRegion;
+        
+        event NRControlViewerLib._IRViewerEvents_OnBreakEventHandler OnBreak;
+        
+        event NRControlViewerLib._IRViewerEvents_OnReceiveDataEventHandler OnReceiveData;
+        
+        event NRControlViewerLib._IRViewerEvents_OnResolutionChangeEventHandler OnResolutionChange;
+        
+        event NRControlViewerLib._IRViewerEvents_OnConnectedEventHandler OnConnected;
+    }
+    
+    /// <summary>
+    /// The file a queued transfer describes, as passed to OnTransferFile and OnTransferFileFailed.
+    /// None of its members is called here, and its IID is not given in these files, so it is
+    /// declared as a plain dispatch interface with no members.
+    /// </summary>
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IFileInfo
+    {
     }
     
     /// <summary>
@@ -177,28 +412,23 @@ namespace NRControlViewerLib
     }
     
     /// <summary>
-    /// ComVisible(false) keeps these delegates out of any exported type library. TypeLibType 16 is
-    /// FHidden. Each delegate's parameters must match the _IRViewerEvents method of the same name,
-    /// including the MarshalAs and In/Out attributes.
+    /// ComVisible(false) keeps these delegates out of any exported type library. Each delegate's
+    /// parameters must match the _IRViewerEvents method of the same name, including the MarshalAs
+    /// and In/Out attributes.
     /// </summary>
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnBreakEventHandler();
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnConnectViaServerFailedEventHandler();
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnConnectedEventHandler();
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnPassthroughRouteFailedEventHandler();
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnQueryHostFailedEventHandler();
     
     /// <summary>
@@ -206,19 +436,15 @@ namespace NRControlViewerLib
     /// directions.
     /// </summary>
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnReceiveDataEventHandler([global::System.Runtime.InteropServices.InAttribute()] int lID, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrMessage);
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnReceiveRawDataEventHandler([global::System.Runtime.InteropServices.InAttribute()] int lPointer, [global::System.Runtime.InteropServices.InAttribute()] int lSize);
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnRefreshRegionEventHandler([global::System.Runtime.InteropServices.InAttribute()] int xPosition, [global::System.Runtime.InteropServices.InAttribute()] int yPosition, [global::System.Runtime.InteropServices.InAttribute()] int lWidth, [global::System.Runtime.InteropServices.InAttribute()] int lHeight);
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnResolutionChangeEventHandler();
     
     /// <summary>
@@ -226,15 +452,13 @@ namespace NRControlViewerLib
     /// component.
     /// </summary>
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnTransferFileEventHandler([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] [global::System.Runtime.InteropServices.InAttribute()] NRControlViewerLib.IFileInfo pInfo, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OutAttribute()] ref bool bContinue);
     
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _IRViewerEvents_OnTransferFileFailedEventHandler([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] [global::System.Runtime.InteropServices.InAttribute()] NRControlViewerLib.IFileInfo pInfo);
     
     /// <summary>
-    /// Not referenced by RViewerClass. Its values must stay equal to
+    /// The type of the Style property. Its values must stay equal to
     /// __MIDL___MIDL_itf_NRControlViewer_0000_0002.
     /// </summary>
     public enum enumSTYLE
