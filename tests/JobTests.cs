@@ -112,7 +112,7 @@ namespace NRControlViewerTests
                 bool resized = false;
                 AxNRControlViewerLib._IRViewerEvents_OnRefreshRegionEvent region = null;
                 link.Viewer.OnResolutionChange += (s, e) => resized = true;
-                link.Viewer.OnRefreshRegion += (s, e) => region = e;
+                link.Viewer.OnRefreshRegion += (s, e) => region = region ?? e;
                 link.Viewer.RefreshRegionNotify = true;
                 link.Connect();
                 System.Drawing.Rectangle screen = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
