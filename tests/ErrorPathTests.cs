@@ -63,7 +63,7 @@ namespace NRControlViewerTests
                 link.Viewer.FileQueue.Add(link.File("c.txt"), link.File("c.old"), NRControlViewerLib.enumDIRECTION.PUTFILE, true);
                 link.Viewer.FileQueue.Add(link.File("missing.get"), link.File("missing.got"), NRControlViewerLib.enumDIRECTION.GETFILE, true);
                 link.Viewer.SendFiles();
-                Xunit.Assert.True(Link.Wait(() => failed.Count == 3 && JobTests.ReadOrNull(link.File("c.old")) == "replaces"));
+                Xunit.Assert.True(Link.Wait(() => failed.Count == 3 && Link.ReadOrNull(link.File("c.old")) == "replaces"));
                 Xunit.Assert.Equal(new[] { "b.txt", "missing.get", "missing.txt" }, System.Linq.Enumerable.OrderBy(failed, f => f));
                 Xunit.Assert.False(System.IO.File.Exists(link.File("a.copy")));
                 Xunit.Assert.Equal("old", System.IO.File.ReadAllText(link.File("b.old")));

@@ -141,8 +141,7 @@ namespace NRControlViewerTests
                 link.Viewer.FileQueue.Add(link.File("get.txt"), link.File("get.copy"), NRControlViewerLib.enumDIRECTION.GETFILE, false);
                 link.Viewer.SendFiles();
                 Xunit.Assert.Equal(2, announced);
-                Xunit.Assert.True(Link.Wait(() => System.IO.File.Exists(link.File("put.copy")) && System.IO.File.Exists(link.File("get.copy"))));
-                Xunit.Assert.True(Link.Wait(() => ReadOrNull(link.File("put.copy")) == "put" && ReadOrNull(link.File("get.copy")) == "get"));
+                Xunit.Assert.True(Link.Wait(() => Link.ReadOrNull(link.File("put.copy")) == "put" && Link.ReadOrNull(link.File("get.copy")) == "get"));
             }
         }
 
@@ -224,18 +223,6 @@ namespace NRControlViewerTests
                 link.Connect();
                 link.Host.SendMessage(8, "hello viewer");
                 Xunit.Assert.True(Link.Wait(() => received == "8 hello viewer"));
-            }
-        }
-
-        internal static string ReadOrNull(string path)
-        {
-            try
-            {
-                return System.IO.File.ReadAllText(path);
-            }
-            catch (System.IO.IOException)
-            {
-                return null;
             }
         }
     }

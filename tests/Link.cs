@@ -40,6 +40,21 @@ namespace NRControlViewerTests
             return System.IO.Path.Combine(Dir, name);
         }
 
+        /// <summary>
+        /// A file's text, or null while it is missing or still being written.
+        /// </summary>
+        public static string ReadOrNull(string path)
+        {
+            try
+            {
+                return System.IO.File.ReadAllText(path);
+            }
+            catch (System.IO.IOException)
+            {
+                return null;
+            }
+        }
+
         public static bool Wait(System.Func<bool> done)
         {
             System.DateTime end = System.DateTime.Now.AddSeconds(10);
