@@ -1,7 +1,7 @@
 /*
  * Part of the stand-ins (see RViewerStandIn): the control is 32-bit and passes raw data as int
- * pointers, so raw data must sit below 2 GB. On x86-64 Linux, libc's mmap with MAP_32BIT places
- * memory there.
+ * pointers, so raw data must sit below 2 GB. libc's mmap, given a low address as a hint, places
+ * memory there on x86-64 and Arm alike.
  */
 namespace NRControlViewerStubs
 {
@@ -14,14 +14,24 @@ namespace NRControlViewerStubs
         private static extern int munmap(System.IntPtr addr, System.UIntPtr length);
 
         /// <summary>
-        /// PROT_READ | PROT_WRITE, and MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT.
+        /// PROT_READ | PROT_WRITE and MAP_PRIVATE | MAP_ANONYMOUS at a low address given as a hint (no
+        /// MAP_FIXED); where the kernel places the mapping elsewhere, it is unmapped and the next hint,
+        /// 16 MB on, is tried, until the mapping would no longer end below 2 GB.
         /// </summary>
         public static System.IntPtr Allocate(int size)
         {
-            System.IntPtr p = mmap(System.IntPtr.Zero, new System.UIntPtr((uint)System.Math.Max(size, 1)), 3, 0x62, -1, System.IntPtr.Zero);
-            if (p == new System.IntPtr(-1))
-                throw new System.OutOfMemoryException("mmap failed: " + System.Runtime.InteropServices.Marshal.GetLastWin32Error());
-            return p;
+            int bytes = System.Math.Max(size, 1);
+            System.UIntPtr length = new System.UIntPtr((uint)bytes);
+            for (long hint = 0x10000000; hint + bytes <= 0x80000000L; hint += 0x1000000)
+            {
+                System.IntPtr p = mmap(new System.IntPtr(hint), length, 3, 0x22, -1, System.IntPtr.Zero);
+                if (p == new System.IntPtr(-1))
+                    throw new System.OutOfMemoryException("mmap failed: " + System.Runtime.InteropServices.Marshal.GetLastWin32Error());
+                if (p.ToInt64() + bytes <= 0x80000000L)
+                    return p;
+                munmap(p, length);
+            }
+            throw new System.OutOfMemoryException("no memory below 2 GB");
         }
 
         public static void Free(System.IntPtr p, int size)
