@@ -23,6 +23,10 @@ namespace NRControlViewerStubs
         /// The link to the peer; null when not connected. Drop nulls it once per link.
         /// </summary>
         private System.IO.Stream stream;
+        /// <summary>
+        /// The host's screen sender of the latest link; Drop waits for it to end.
+        /// </summary>
+        private System.Threading.Thread sharing;
         private System.IO.FileStream recording;
         /// <summary>
         /// The viewer's copy of the host's screen, filled by the regions the host sends.
@@ -278,9 +282,11 @@ namespace NRControlViewerStubs
             }
         }
 
-        private static void Run(System.Threading.ThreadStart start)
+        private static System.Threading.Thread Run(System.Threading.ThreadStart start)
         {
-            new System.Threading.Thread(start) { IsBackground = true }.Start();
+            System.Threading.Thread t = new System.Threading.Thread(start) { IsBackground = true };
+            t.Start();
+            return t;
         }
 
         private void Accept(System.Net.Sockets.TcpListener l)
@@ -372,17 +378,21 @@ namespace NRControlViewerStubs
             Raise(k => k.OnResolutionChange());
             Run(() => Listen(s));
             if (host)
-                Run(() => Share(s));
+                sharing = Run(() => Share(s));
         }
 
         /// <summary>
-        /// Ends the link s once, whether Break, the peer's 'B' or a closed socket ends it.
+        /// Ends the link s once, whether Break, the peer's 'B' or a closed socket ends it; the
+        /// screen sender has stopped before OnBreak is raised.
         /// </summary>
         private void Drop(System.IO.Stream s)
         {
             if (System.Threading.Interlocked.CompareExchange(ref stream, null, s) != s)
                 return;
             s.Close();
+            System.Threading.Thread t = sharing;
+            if (t != null)
+                t.Join();
             Raise(k => k.OnBreak());
         }
 

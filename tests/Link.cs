@@ -72,8 +72,13 @@ namespace NRControlViewerTests
             return port;
         }
 
+        /// <summary>
+        /// The host breaks first, so its screen sender has stopped before the runner unloads the
+        /// test domain (Mono aborts a thread inside GDI+ there with a fatal error).
+        /// </summary>
         public void Dispose()
         {
+            Host.Break();
             Viewer.Break();
             Host.StopListening();
             Host.StopRecording();
