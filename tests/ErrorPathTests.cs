@@ -103,6 +103,7 @@ namespace NRControlViewerTests
                 NRControlViewerLib._IRViewerEvents_Event provider = NRControlViewerStubs.ControlHost.CreateEventProvider(link.ViewerControl);
                 int first = 0, second = 0;
                 NRControlViewerLib._IRViewerEvents_OnReceiveDataEventHandler one = (id, text) => first++;
+                provider.OnReceiveData -= one;
                 provider.OnReceiveData += one;
                 provider.OnReceiveData += (id, text) => second++;
                 provider.OnReceiveData -= one;

@@ -73,8 +73,8 @@ namespace NRControlViewerLib
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
                 // Count is the size before removal, so Count <= 1 below means the list has just
-                // become empty.
-                int Count = m_aEventSinkHelpers.Count;
+                // become empty. While no handler is attached the list is null, and Count is 0.
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -131,7 +131,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -182,7 +182,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -232,7 +232,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -283,7 +283,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -334,7 +334,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -385,7 +385,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -435,7 +435,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -485,7 +485,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -535,7 +535,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
@@ -585,7 +585,7 @@ namespace NRControlViewerLib
             {
                 int cookie = 0, index = 0;
                 _IRViewerEvents_SinkHelper sh;
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (; index < Count; index++)
                 {
                     sh = (_IRViewerEvents_SinkHelper) m_aEventSinkHelpers[index];
