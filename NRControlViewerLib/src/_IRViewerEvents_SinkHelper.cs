@@ -50,11 +50,11 @@ namespace NRControlViewerLib
         {
         }
 
-        public void OnReceiveRawData(int a, int b)
+        public void OnReceiveRawData(int lPointer, int lSize)
         {
             if (m_OnReceiveRawDataDelegate != null)
             {
-                m_OnReceiveRawDataDelegate(a, b);
+                m_OnReceiveRawDataDelegate(lPointer, lSize);
             }
         }
 
@@ -82,31 +82,31 @@ namespace NRControlViewerLib
             }
         }
 
-        public void OnTransferFileFailed(IFileInfo a)
+        public void OnTransferFileFailed(IFileInfo pInfo)
         {
             if (m_OnTransferFileFailedDelegate != null)
             {
-                m_OnTransferFileFailedDelegate(a);
+                m_OnTransferFileFailedDelegate(pInfo);
             }
         }
 
         /// <summary>
-        /// b is passed by ref, so a value the handler assigns flows back to the component. With no
-        /// handler, b keeps the component's value.
+        /// bContinue is passed by ref, so a value the handler assigns flows back to the component.
+        /// With no handler, bContinue keeps the component's value.
         /// </summary>
-        public void OnTransferFile(IFileInfo a, ref bool b)
+        public void OnTransferFile(IFileInfo pInfo, ref bool bContinue)
         {
             if (m_OnTransferFileDelegate != null)
             {
-                m_OnTransferFileDelegate(a, ref b);
+                m_OnTransferFileDelegate(pInfo, ref bContinue);
             }
         }
 
-        public void OnRefreshRegion(int a, int b, int c, int d)
+        public void OnRefreshRegion(int xPosition, int yPosition, int lWidth, int lHeight)
         {
             if (m_OnRefreshRegionDelegate != null)
             {
-                m_OnRefreshRegionDelegate(a, b, c, d);
+                m_OnRefreshRegionDelegate(xPosition, yPosition, lWidth, lHeight);
             }
         }
 
@@ -118,11 +118,11 @@ namespace NRControlViewerLib
             }
         }
 
-        public void OnReceiveData(int a, string b)
+        public void OnReceiveData(int lID, string bstrMessage)
         {
             if (m_OnReceiveDataDelegate != null)
             {
-                m_OnReceiveDataDelegate(a, b);
+                m_OnReceiveDataDelegate(lID, bstrMessage);
             }
         }
 
