@@ -540,7 +540,7 @@ namespace AxNRControlViewerLib
             }
             // The four ints select the area passed to the control unchanged; the wrapper does not
             // clamp them to RemoteScreenWidth or RemoteScreenHeight.
-            return ((System.Drawing.Image)(System.Windows.Forms.AxHost.GetPictureFromIPicture(this.ocx.GetPicture(xPosition, yPosition, lWidth, lHeight))));
+            return System.Windows.Forms.AxHost.GetPictureFromIPicture(this.ocx.GetPicture(xPosition, yPosition, lWidth, lHeight));
         }
         
         /// <summary>

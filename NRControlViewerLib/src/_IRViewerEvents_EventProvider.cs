@@ -28,12 +28,10 @@ namespace NRControlViewerLib
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint tmp = null;
             // This GUID must match the component's event interface, or FindConnectionPoint finds
             // no connection point.
             Guid g = new Guid("35FE9E3A-FC38-46E9-8DD7-CB62EE78C155");
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = (UCOMIConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -55,7 +53,7 @@ namespace NRControlViewerLib
                 // reaches a helper whose delegates are all null, and that event is dropped.
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnReceiveRawDataDelegate = (_IRViewerEvents_OnReceiveRawDataEventHandler)h;
+                sh.m_OnReceiveRawDataDelegate = h;
                 // The helper is listed only after Advise returns, so every listed helper has a
                 // cookie to Unadvise.
                 m_aEventSinkHelpers.Add(sh);
@@ -116,7 +114,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnPassthroughRouteFailedDelegate = (_IRViewerEvents_OnPassthroughRouteFailedEventHandler)h;
+                sh.m_OnPassthroughRouteFailedDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -167,7 +165,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnConnectViaServerFailedDelegate = (_IRViewerEvents_OnConnectViaServerFailedEventHandler)h;
+                sh.m_OnConnectViaServerFailedDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -217,7 +215,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnQueryHostFailedDelegate = (_IRViewerEvents_OnQueryHostFailedEventHandler)h;
+                sh.m_OnQueryHostFailedDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -268,7 +266,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnTransferFileFailedDelegate = (_IRViewerEvents_OnTransferFileFailedEventHandler)h;
+                sh.m_OnTransferFileFailedDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -319,7 +317,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnTransferFileDelegate = (_IRViewerEvents_OnTransferFileEventHandler)h;
+                sh.m_OnTransferFileDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -370,7 +368,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnRefreshRegionDelegate = (_IRViewerEvents_OnRefreshRegionEventHandler)h;
+                sh.m_OnRefreshRegionDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -420,7 +418,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnBreakDelegate = (_IRViewerEvents_OnBreakEventHandler)h;
+                sh.m_OnBreakDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -470,7 +468,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnReceiveDataDelegate = (_IRViewerEvents_OnReceiveDataEventHandler)h;
+                sh.m_OnReceiveDataDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -520,7 +518,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnResolutionChangeDelegate = (_IRViewerEvents_OnResolutionChangeEventHandler)h;
+                sh.m_OnResolutionChangeDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
@@ -570,7 +568,7 @@ namespace NRControlViewerLib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie; 
-                sh.m_OnConnectedDelegate = (_IRViewerEvents_OnConnectedEventHandler)h;
+                sh.m_OnConnectedDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
         }
