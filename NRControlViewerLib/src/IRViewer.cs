@@ -81,7 +81,7 @@ namespace NRControlViewerLib
         int Frames { get; set; }
         [DispId(24)]
         int ReceivedBytes { get; set; }
-        [TypeLibFunc((System.Int16)0x0040)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(25)]
         bool SendRawData([In] int lPointer
                             , [In] int lSize);

@@ -13,7 +13,7 @@ namespace NRControlViewerLib
     [global::System.Runtime.InteropServices.GuidAttribute("8E8E1A5A-E132-426B-B0CE-422E266F27DB")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("NRControlViewerLib._IRViewerEvents\0\0")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class RViewerClass : NRControlViewerLib.IRViewer, NRControlViewerLib.RViewer, NRControlViewerLib._IRViewerEvents_Event, NRControlViewerLib.IFileQueue, NRControlViewerLib.IFileInfo
     {
         /// <summary>
@@ -69,13 +69,12 @@ namespace NRControlViewerLib
         public virtual extern void SendCAD();
         
         /// <summary>
-        /// TypeLibFunc 64 is FHidden, which hides this method from type-library browsers but not
-        /// from callers. The buffer address is passed as an int alongside its length in bytes. The
-        /// caller must keep that memory valid and unmoved, for example by pinning it, until the
-        /// call returns.
+        /// FHidden hides this method from type-library browsers but not from callers. The buffer
+        /// address is passed as an int alongside its length in bytes. The caller must keep that
+        /// memory valid and unmoved, for example by pinning it, until the call returns.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [global::System.Runtime.InteropServices.DispIdAttribute(25)]
         public virtual extern bool SendRawData([global::System.Runtime.InteropServices.InAttribute()] int lPointer, [global::System.Runtime.InteropServices.InAttribute()] int lSize);
         
@@ -293,10 +292,10 @@ namespace NRControlViewerLib
     /// <summary>
     /// Managed face of the _IRViewerEvents source interface. ComEventInterface tells the runtime to
     /// route each add and remove to _IRViewerEvents_EventProvider, which advises a sink helper on
-    /// the component's connection point. TypeLibType 16 is FHidden.
+    /// the component's connection point.
     /// </summary>
     [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(NRControlViewerLib._IRViewerEvents), typeof(NRControlViewerLib._IRViewerEvents_EventProvider))]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public interface _IRViewerEvents_Event
     {
@@ -336,12 +335,12 @@ namespace NRControlViewerLib
     /// <summary>
     /// Outgoing event interface. InterfaceIsIDispatch means the component raises each event by
     /// DispId only. Method names may change, but each ID must keep matching the event the component
-    /// fires. TypeLibType 4096 is FDispatchable.
+    /// fires.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("35FE9E3A-FC38-46E9-8DD7-CB62EE78C155")]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface _IRViewerEvents
     {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
