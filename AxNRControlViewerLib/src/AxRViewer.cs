@@ -530,7 +530,7 @@ namespace AxNRControlViewerLib
         
         /// <summary>
         /// The control returns a COM picture object, which AxHost.GetPictureFromIPicture converts
-        /// into a .NET Image before the cast.
+        /// into a .NET Image.
         /// </summary>
         public virtual System.Drawing.Image GetPicture(int xPosition, int yPosition, int lWidth, int lHeight)
         {
